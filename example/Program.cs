@@ -11,7 +11,7 @@ public static class Program
     public static void Main()
     {
         bool quit = false;
-        Application.quitting += () => quit = true;
+        Application.quitting = () => quit = true;
         SceneManager.builder = Build;
         SceneManager.LoadScene("1");
         Print();
@@ -29,7 +29,7 @@ public static class Program
             bird.SendMessage(w[0] == "hit" ? "OnCollisionEnter2D" : w[0], new Collision2D());
     }
 
-    public static void Build(string scene)
+    static void Build(string scene)
     {
         bird = Make("kus", new Animator(), new player
         {
