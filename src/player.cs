@@ -70,7 +70,7 @@ public class player : MonoBehaviour
         BUTT.SetActive(true);
         // The 0.3 s delay runs in scaled time, so the crash sound and animation start before the
         // freeze.
-        InvokeRepeating("dur", 0.3f, 0);
+        Invoke("dur", 0.3f);
     }
     void dur()
     {

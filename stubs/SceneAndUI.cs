@@ -5,7 +5,6 @@ namespace UnityEngine.SceneManagement
     {
         public static System.Action<string> builder;
 
-        // Ends every live object and builds the scene anew.
         public static void LoadScene(string sceneName)
         {
             Engine.live.Clear();

@@ -82,8 +82,10 @@ public class Component : Object
 
 public class MonoBehaviour : Component
 {
-    public void InvokeRepeating(string methodName, float time, float repeatRate) =>
+    public void Invoke(string methodName, float time, float repeatRate = 0) =>
         Engine.timers.Add(new() { behaviour = this, name = methodName, at = Time.time + time, rate = repeatRate });
+    public void InvokeRepeating(string methodName, float time, float repeatRate) =>
+        Invoke(methodName, time, repeatRate > 0 ? repeatRate : throw new ArgumentException(nameof(repeatRate)));
 }
 
 public class Transform : Component

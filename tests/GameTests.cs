@@ -3,7 +3,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One class: the tests take turns with the engine stand-in's statics.
 public class GameTests
 {
     player p;
