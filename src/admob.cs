@@ -13,12 +13,12 @@ public class admob : MonoBehaviour
 
     private void showBannerAd()
     {
-        string myUnityID = "ca-app-pub-0000000000000000~0000000000";
+        string adUnitId = "ca-app-pub-0000000000000000~0000000000";
         
         AdRequest request = new AdRequest.Builder().AddTestDevice(AdRequest.TestDeviceSimulator).AddTestDevice("ca-app-pub-0000000000000000/0000000000").Build();
 
         // SmartBanner fits the screen width; the banner sits at the bottom.
-        BannerView bannerView = new BannerView(myUnityID, AdSize.SmartBanner, AdPosition.Bottom);
+        BannerView bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Bottom);
 
         bannerView.LoadAd(request);
     }
