@@ -83,7 +83,7 @@ public class player : MonoBehaviour
         {
             scor.Play();
             sc++;
-            sco.text =  string.Empty + sc;   
+            sco.text =  "" + sc;   
         }
     }
     
