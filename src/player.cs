@@ -7,7 +7,7 @@ public class player : MonoBehaviour
 {
     Rigidbody2D rd;
     Quaternion down, forw;
-    int i;
+    int jump;
     Animator amn;
     public float doner = 2;
 	public float zib =1;
@@ -39,15 +39,15 @@ public class player : MonoBehaviour
     {
         inme = rd.velocity.y;
 
-        // A tap sets i, and the hop happens on a later physics step.
-        if (i >= 1)
+        // A tap sets jump, and the hop happens on a later physics step.
+        if (jump >= 1)
         {
            
            
                 // Above 3.5 the tap stays pending and fires once the player drops below.
                 if (transform.position.y < 3.5f)
                 {
-                    i = 0;
+                    jump = 0;
                     audioo.Play();
                     // Zeroing velocity first makes each hop the same regardless of fall speed.
                     rd.velocity = Vector2.zero;
@@ -101,7 +101,7 @@ public class player : MonoBehaviour
     }
     public void ziblama()
     {
-        i = 1;
+        jump = 1;
     }
     public void exıt()
     {
